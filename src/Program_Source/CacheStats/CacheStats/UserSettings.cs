@@ -4,6 +4,7 @@ using System.Security.Cryptography;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using CacheStats.Configuration;
 
 namespace CacheStats
 {

@@ -1,19 +1,20 @@
 using System;
 using System.Text;
 using System.Collections;
+using CacheStats.Configuration;
 
 namespace CacheStats
 {
-	#region PerFileSettings
-	public class PerFileSettings : AppSettings
+	#region DataFile
+	public class DataFile : AppSettings
 	{
 		private static CacheStatsData s_settings;
 		/// <summary>
 		/// Gets the static instance of CacheStatsData.
 		/// </summary>
-		public static CacheStatsData Settings { get{ return s_settings; } }
+		public static CacheStatsData Data { get{ return s_settings; } }
 		
-		public PerFileSettings(string fileName) : base(fileName)
+		public DataFile(string fileName) : base(fileName)
 		{
 			s_settings = new CacheStatsData();
 		}
@@ -49,6 +50,9 @@ namespace CacheStats
             public string FTFCacheIDs;
             public DateTime GoalDate = new DateTime(DateTime.Today.Year, 12, 31);
             public int Goal;
+            public string CacherName;
+            public string CustomCategories;
+            public ExportSettings HtmlExport = new ExportSettings();
 
             public void SetCorrectedMilestone(int milestone, string cacheID)
             {
