@@ -280,7 +280,7 @@ namespace CacheStats {
 													"Favorite Multi", "Most difficult find", "Most difficult terrain",
 													"Most scenic", "Best hike", "Cleverest hide", "Most embarrassing"};
 			lbCategories.Items.AddRange(favCatArray);
-			string[] customFavCatArray = DataFile.Data.CustomCategories.Split(',');
+			string[] customFavCatArray = (DataFile.Data.CustomCategories ?? "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 			lbCategories.Items.AddRange(customFavCatArray);
 			lbCategories.EndUpdate();
 			
