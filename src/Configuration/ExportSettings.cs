@@ -5,6 +5,15 @@ namespace CacheStats.Configuration
 {
     public class ExportSettings
     {
+        // the sections that the HTML export includes
+        public bool IncludeGeneral = true;
+        public bool IncludeYearly = true;
+        public bool IncludeMilestones = true;
+        public bool IncludeFavorites = true;
+        public bool IncludeLocations = true;
+        public bool IncludeDTGrid = true;
+        public bool IncludeCalendar = true;
+
         [XmlIgnore]
         public Color HeaderColor = Color.FromArgb(0x33, 0x66, 0x99);
         [XmlIgnore]
