@@ -26,6 +26,7 @@ namespace CacheStats
 			public List<string> RSSFeeds = new List<string>();
 			public string TwitterToken1 = string.Empty;
 			public string TwitterToken2 = string.Empty;
+			public string TwitterApiUrl = "https://api.twitter.com/";
 
 			public WindowSettings MainWin = new WindowSettings();
 			public WindowSettings FTFForm = new WindowSettings();
