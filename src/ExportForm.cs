@@ -18,7 +18,7 @@ namespace CacheStats {
 		private const string Style = "<style type=\"text/css\">body { font-family: Verdana, Arial; font-size: 8pt }\r\n" +
 			"table.grid { border-collapse: collapse }\r\n" +
 			"table.grid td, table.grid th { border: 1px solid #999999; text-align: center; font-size: 8pt }\r\n" +
-			"td.none { background-color: #CCCCCC } td.total { font-weight: bold }</style>\r\n";
+			"td.none { background-color: #CCCCCC } td.total { font-weight: bold } th a { color: inherit }</style>\r\n";
 
 		private StatsAnalyzer m_sa;
 		private ListView m_lvMilestones;

@@ -457,6 +457,9 @@ namespace CacheStats
 		}
 		
 
+		// the container sizes in their order of size, as GetPropertyValue orders the "Cache Size" groups
+		private static readonly string[] s_sizeOrder = { "micro", "small", "regular", "large", "virtual", "other", "not chosen" };
+
 		/// <summary>
 		/// Gets the display name, and the sort order name of a property.  Some derived values have special sort names
 		/// </summary>

@@ -261,6 +261,11 @@ namespace CacheStats
             m_populating = false;
         }
 
+        private static string Pluralize(string word, int count)
+        {
+            return (count == 1) ? word : word + "s";
+        }
+
         private void DisplayOldestCaches()
         {
             Cache oldestActive = m_statsAnalyzer.OldestCache;
