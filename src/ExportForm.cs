@@ -295,14 +295,22 @@ namespace CacheStats {
 		}
 
 		//===============================================================
-		private void btHeaderColor_Click(object sender, EventArgs e)
+		private Color ChooseColor(Color color)
 		//===============================================================
 		{
 			ColorDialog dlg = new ColorDialog();
-			dlg.Color = DataFile.Data.HtmlExport.HeaderColor;
+			dlg.Color = color;
 			if (dlg.ShowDialog(this) == DialogResult.OK)
-				DataFile.Data.HtmlExport.HeaderColor = dlg.Color;
+				color = dlg.Color;
 			dlg.Dispose();
+			return color;
+		}
+
+		//===============================================================
+		private void btHeaderColor_Click(object sender, EventArgs e)
+		//===============================================================
+		{
+			DataFile.Data.HtmlExport.HeaderColor = ChooseColor(DataFile.Data.HtmlExport.HeaderColor);
 			ShowColors();
 		}
 
@@ -310,11 +318,7 @@ namespace CacheStats {
 		private void btHeaderTextColor_Click(object sender, EventArgs e)
 		//===============================================================
 		{
-			ColorDialog dlg = new ColorDialog();
-			dlg.Color = DataFile.Data.HtmlExport.HeaderTextColor;
-			if (dlg.ShowDialog(this) == DialogResult.OK)
-				DataFile.Data.HtmlExport.HeaderTextColor = dlg.Color;
-			dlg.Dispose();
+			DataFile.Data.HtmlExport.HeaderTextColor = ChooseColor(DataFile.Data.HtmlExport.HeaderTextColor);
 			ShowColors();
 		}
 
