@@ -197,7 +197,7 @@ namespace CacheStats {
 			lbLocations.Items.AddRange(m_sa.StatesCanadian.ToArray());
 			lbLocations.Items.AddRange(m_sa.StatesOther.ToArray());
 			lbLocations.Items.AddRange(m_sa.Countries.ToArray());
-			if (m_sa.CachesByLocation["Locationless"] != null)
+			if (m_sa.CachesByLocation.ContainsKey("Locationless"))
 			{
 				lbLocations.Items.Add("Locationless");
 			}

@@ -778,7 +778,7 @@ namespace CacheStats
 		/// <param name="e"></param>
 		private void chkSearchOption_CheckedChanged(object sender, EventArgs e)
 		{
-			if (searchBox1.SearchText != string.Empty)
+			if (searchBox1.SearchText != null)
 				FilterCachesBySearchString();
 		}
 

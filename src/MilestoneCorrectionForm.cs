@@ -20,12 +20,14 @@ namespace CacheStats {
 		public MilestoneCorrectionForm(int milestone, Cache cache, StatsAnalyzer sa)
 		{
 			InitializeComponent();
+			// the date of the milestone's own find, which may be a later find of the cache
+			DateTime date = sa.AllFinds[milestone - 1].Date;
 			lblPrompt.Text = string.Format("According to the GPX file, milestone #{0} is {1}, found on {2}. " +
-				"Select the cache that really was milestone #{0}:", milestone, cache.Name, cache.FoundDate.ToShortDateString());
-			foreach (Cache c in sa.m_caches)
+				"Select the cache that really was milestone #{0}:", milestone, cache.Name, date.ToShortDateString());
+			foreach (Log find in sa.AllFinds)
 			{
-				if (c.FoundDate.Date == cache.FoundDate.Date)
-					lbCaches.Items.Add(c);
+				if (find.Date.Date == date.Date && !lbCaches.Items.Contains(find.OwningCache))
+					lbCaches.Items.Add(find.OwningCache);
 			}
 			lbCaches.SelectedItem = cache;
 		}
