@@ -114,7 +114,8 @@ namespace CacheStats
                 {
                     string[] keyvalue =
                         ExcludedLocations.Split(new char[] { ',' });
-                    m_excludedLocations.AddRange(keyvalue);
+                    foreach (string location in keyvalue)
+                        m_excludedLocations.Add(location.Replace("%2C", ","));
                 }
             }
 
@@ -140,7 +141,7 @@ namespace CacheStats
                     {
                         sb.Append(',');
                     }
-                    sb.Append(location);
+                    sb.Append(location.Replace(",", "%2C"));  // a comma within a name is escaped
                 }
                 ExcludedLocations = sb.ToString();
             }

@@ -340,7 +340,7 @@ namespace CacheStats {
 		//===============================================================
 		{
 			m_ignoreCheckedEvents = true;
-			Favorite fav = (Favorite)m_favorites[lbCategories.SelectedItem];
+			Favorite fav = (lbCategories.SelectedItem != null) ? (Favorite)m_favorites[lbCategories.SelectedItem] : null;
 			if (fav != null)
 			{
 				// show the relevant data

@@ -248,6 +248,8 @@ namespace CacheStats {
 		private void chkExclude_CheckedChanged(object sender, EventArgs e)
 		//===============================================================
 		{
+			if (chkExclude.Checked == DataFile.Data.IsExcludedLocation(lbLocations.SelectedItem.ToString()))
+				return;	// only the selection moved
 			ExclusionChanged = true;
 			if (chkExclude.Checked)
 			{

@@ -212,7 +212,7 @@ namespace CacheStats
 					}
 
 					var result1 = GetDescriptionAsHTML(m_currCache.LongDesc);
-					var hints = string.IsNullOrEmpty(m_currCache.Hint) ? "None" : m_currCache.Hint;
+					var hints = string.IsNullOrEmpty(m_currCache.Hint) ? "None" : System.Net.WebUtility.HtmlEncode(m_currCache.Hint);
 					sb.AppendFormat("{0}<br><br><b>Hint</b>: {1}<br><br><hr>\r\n", result1, hints);
 				}
 
@@ -265,9 +265,11 @@ namespace CacheStats
 					retVal = StripHTML(descString);
 					retVal = retVal.Replace("\r\n", "<br>\r\n");
 				}
+				else
+					retVal = new Ganss.Xss.HtmlSanitizer().Sanitize(descString);
 			}
 			else
-				retVal = retVal.Replace("\r\n", "<br>\r\n");
+				retVal = System.Net.WebUtility.HtmlEncode(retVal).Replace("\r\n", "<br>\r\n");
 
 			return retVal;
 		}
@@ -994,9 +996,9 @@ namespace CacheStats
 
 			lblArchivedPrompt.Text = "Caches that have been archived since " + lblPrevDate.Text + ":";
 
+			lbArchivedList.Items.Clear();
 			if (prev.Archived != null)
 			{
-				lbArchivedList.Items.Clear();
 				foreach (Geocaching.Cache cache in sa.ArchivedCaches)
 				{
 					if (prev.Archived.IndexOf (cache.ID) < 0)

@@ -421,6 +421,7 @@ namespace CacheStats
 				if (LoadAndShow(fileDlg.FileName))
 					UserSettings.Settings.MostRecentFile = fileDlg.FileName;
 			}
+			fileDlg.Dispose();
 		}
 
 		// Load and analyze the given GPX file. Also ensures that there's a valid CacheStatsData file,
@@ -524,12 +525,12 @@ namespace CacheStats
 						m_dataFile.FilePath = dlg.DataFilePath;
 						// If we're upgrading, UserSettings.Settings contains the old favs,
 						// FTFs, etc. But if there is an existing file, we don't want to use those,
-						// we want to use the values in that file. So the file we just loaded is
+						// we want to use the values in that file. So the old values are
 						// completely ignored in the newExists case.
 						askUser = false;
 						DataFile.Data.CacherName = gpxCacherName;
 
-						if (newExists && UserSettings.Settings.HtmlExport != null)
+						if (!newExists && UserSettings.Settings.HtmlExport != null)
 						{
 							DataFile.Data.HtmlExport = UserSettings.Settings.HtmlExport;
 							DataFile.Data.CustomCategories = UserSettings.Settings.CustomCategories;
@@ -692,11 +693,13 @@ namespace CacheStats
 			{
 				TwitterAccessForm accessDlg = new TwitterAccessForm(m_twitter);
 				a = accessDlg.ShowDialog(this) == DialogResult.OK;
+				accessDlg.Dispose();
 			}
 			if (a)
 			{
 				TweetForm dlg = new TweetForm(m_twitter, startingMsg, prompt);
 				dlg.ShowDialog(this);
+				dlg.Dispose();
 			}
 		}
 

@@ -4,6 +4,7 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Xml;
+using Ganss.Xss;
 
 namespace CacheStats
 {
@@ -93,7 +94,7 @@ namespace CacheStats
             {
                 sb.AppendFormat("<b><a href=\"{0}\">{1}</a></b><br>\r\n<i>{2}, {3}</i><br>\r\n{4}<br><br>\r\n",
                     WebUtility.HtmlEncode(item.Link), WebUtility.HtmlEncode(item.Title),
-                    WebUtility.HtmlEncode(item.FeedTitle), WebUtility.HtmlEncode(item.PubDate), item.Description);
+                    WebUtility.HtmlEncode(item.FeedTitle), WebUtility.HtmlEncode(item.PubDate), new HtmlSanitizer().Sanitize(item.Description));
             }
             foreach (string error in m_errors)
                 sb.AppendFormat("<p>{0}</p>\r\n", error);

@@ -401,8 +401,8 @@ namespace Geocaching
                 earthRadius = 3956.08;  //miles
             else
                 earthRadius = 6366.6936; //km
-            return earthRadius * Math.Acos(Math.Sin(lat1) * Math.Sin(lat2) + 
-                Math.Cos(lat1) * Math.Cos(lat2) * Math.Cos(lon2 - lon1));
+            return earthRadius * Math.Acos(Math.Min(1.0, Math.Sin(lat1) * Math.Sin(lat2) + 
+                Math.Cos(lat1) * Math.Cos(lat2) * Math.Cos(lon2 - lon1)));
         }
 
         public string DirectionFrom(Cache cache)

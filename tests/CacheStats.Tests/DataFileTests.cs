@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using Xunit;
 
 namespace CacheStats.Tests
@@ -21,7 +22,9 @@ namespace CacheStats.Tests
             dataFile.Save();
 
             DataFile reloaded = new DataFile(path);
-            Assert.True(reloaded.Load());
+            // another program reading the file doesn't keep it from loading
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.True(reloaded.Load());
             Assert.Equal("TestCacher", DataFile.Data.CacherName);
             Assert.Equal(500, DataFile.Data.Goal);
             Assert.Equal("GC1002", DataFile.Data.GetCorrectedMilestone(1));

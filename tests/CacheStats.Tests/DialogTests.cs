@@ -16,19 +16,20 @@ namespace CacheStats.Tests
         public void CustomCategoryReachesFavoritesAndTheChosenFavoriteReachesTheAnalyzer()
         {
             StatsAnalyzer sa = TestData.Analyze();
-            using (CustomCategoriesForm ccf = new CustomCategoriesForm())
-            {
-                ccf.Show();
-                Find<TextBox>(ccf, "tbCategories").Lines = new[] { "Best swag", "", "Wettest find" };
-                Find<Button>(ccf, "btOK").PerformClick();
-            }
-            Assert.Equal("Best swag,Wettest find", DataFile.Data.CustomCategories);
-
             using (FavoritesForm ff = new FavoritesForm(sa))
             {
                 ff.Show();
+                MainFormTests.InDialog<CustomCategoriesForm>(Find<Button>(ff, "btCustom"), ccf =>
+                {
+                    Find<TextBox>(ccf, "tbCategories").Lines = new[] { "Best swag", "", "Wettest find" };
+                    Find<Button>(ccf, "btOK").PerformClick();
+                });
+                Assert.Equal("Best swag,Wettest find", DataFile.Data.CustomCategories);
                 ListBox categories = Find<ListBox>(ff, "lbCategories");
                 Assert.Equal(12, categories.Items.Count);
+
+                // no category selected, as while the list is refilled
+                categories.SelectedIndex = -1;
                 categories.SelectedItem = "Wettest find";
                 Find<TextBox>(ff, "tbComment").Text = "Rained all day";
                 Find<ListView>(ff, "lvCaches").Items.Cast<ListViewItem>().Single(i => ((Cache)i.Tag).ID == "GC1004").Checked = true;

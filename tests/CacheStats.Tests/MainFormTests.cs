@@ -46,7 +46,7 @@ namespace CacheStats.Tests
 
         // Clicks the button, does 'use' in the dialog of type T that it opens, and fails with
         // whatever the dialog threw; 'use' closes the dialog
-        private static void InDialog<T>(Button button, Action<T> use) where T : Form
+        internal static void InDialog<T>(Button button, Action<T> use) where T : Form
         {
             Exception error = null;
             bool used = false;
@@ -105,6 +105,8 @@ namespace CacheStats.Tests
                 Assert.Equal("6", Find<Label>(form, "lblTotalFound").Text);
                 Assert.Equal("2", Find<Label>(form, "lblDaysWith").Text);
                 Assert.Equal("2", Find<Label>(form, "lblMostDay").Text);
+                // none since the last find, at noon on 4 July 2022
+                Assert.Equal((DateInfo.Today - new DateTime(2022, 7, 4)).Days.ToString(), Find<Label>(form, "lblDaysWithout").Text);
                 Assert.StartsWith("Colorado (2), Utah (1)", Find<TextBox>(form, "tbStates").Text);
                 Assert.Equal("United States (3), Canada (2), Germany (1)", Find<TextBox>(form, "tbCountries").Text);
                 Assert.Equal(3, Find<TabControl>(form, "tcMain").TabCount);
@@ -143,6 +145,31 @@ namespace CacheStats.Tests
                 Find<ComboBox>(form, "cbGroupBy").SelectedItem = "Cache Size";
                 Assert.Equal(new[] { "Cache Size: Micro (1)", "Cache Size: Small (1)", "Cache Size: Regular (1)",
                     "Cache Size: Virtual (1)", "Cache Size: Not chosen (1)" }, caches.Groups.Cast<ListViewGroup>().Select(g => g.Header));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ShowsTheSelectedCacheWithoutTheActiveContentOfItsDescription()
+        {
+            using (MainForm form = Start(gpx: text => text
+                .Replace("html=\"False\">The Pine Tree cache.", "html=\"True\">&lt;b&gt;Pine&lt;/b&gt;&lt;script&gt;alert(1)&lt;/script&gt;&lt;img src=\"x.png\" onerror=\"alert(2)\"&gt;")
+                .Replace("The Rock Pile cache.", "Rock &lt;b&gt;Pile")
+                .Replace(">look up<", ">&lt;i&gt;under&lt;/i&gt; a &amp; b<")))
+            {
+                SelectTab(form, "pgCaches");
+                Find<CheckBox>(form, "chkIncludeDescription").Checked = true;
+                string page = Path.Combine(Path.GetTempPath(), "CacheStatsCurrCache.htm");
+                ListView caches = Find<ListView>(form, "lvCaches");
+                caches.Items[0].Selected = true;
+                string html = File.ReadAllText(page);
+                Assert.Contains("<b>Pine</b><img src=\"x.png\">", html);
+                Assert.DoesNotContain("script", html);
+                Assert.DoesNotContain("onerror", html);
+                Assert.Contains("<b>Hint</b>: &lt;i&gt;under&lt;/i&gt; a &amp; b", html);
+
+                caches.Items[1].Selected = true;
+                Assert.Contains("Rock &lt;b&gt;Pile", File.ReadAllText(page));
                 form.Close();
             }
         }

@@ -17,7 +17,7 @@ namespace CacheStats.Tests
                 "<item><title>Older</title><link>http://127.0.0.1/old</link><pubDate>Sun, 15 Nov 2026 12:00:00 GMT</pubDate>" +
                 "<description>&lt;b&gt;old news&lt;/b&gt;</description></item>" +
                 "<item><title>Newer</title><link>http://127.0.0.1/new</link><pubDate>Tue, 01 Dec 2026 18:00:00 GMT</pubDate>" +
-                "<description>new news</description></item></channel></rss>");
+                "<description>new news&lt;script&gt;alert(1)&lt;/script&gt;</description></item></channel></rss>");
             string missing = new Uri(TestData.TempPath("missing.xml")).AbsoluteUri;
 
             SynchronizationContext previous = SynchronizationContext.Current;
@@ -35,6 +35,7 @@ namespace CacheStats.Tests
             Assert.Contains("<a href=\"http://127.0.0.1/new\">Newer</a>", html);
             Assert.Contains("Test Blog, Tue, 01 Dec 2026 18:00:00 GMT", html);
             Assert.Contains("<b>old news</b>", html);
+            Assert.DoesNotContain("<script", html);
             Assert.True(html.IndexOf("Newer") < html.IndexOf("Older"));
             Assert.Contains("Couldn't load the news from " + missing + ":", html);
         }

@@ -29,6 +29,11 @@ namespace CacheStats.Tests
             Assert.Equal("GC1001", sa.MaxDistanceCache1.ID);
             Assert.Equal("GC1002", sa.MaxDistanceCache2.ID);
             Assert.InRange(sa.MaxDistance, 25, 27);
+
+            // at one place, where the rounding passes 1, they are no distance apart
+            sa.MaxDistanceCache1.LatitudeD = sa.MaxDistanceCache2.LatitudeD = 30.22;
+            sa.MaxDistanceCache1.LongitudeD = sa.MaxDistanceCache2.LongitudeD = -97.75;
+            Assert.Equal(0, sa.MaxDistanceCache1.DistanceFrom(sa.MaxDistanceCache2));
         }
 
         [Fact]

@@ -77,9 +77,8 @@ namespace CacheStats
             }
             catch (Exception ex)
             {
-                if (ex.InnerException != null)
-                    // Problem writing settings
-                    System.Diagnostics.Debug.WriteLine("Error saving settings: " + ex.InnerException.Message);
+                // Problem writing settings
+                System.Diagnostics.Debug.WriteLine("Error saving settings: " + (ex.InnerException ?? ex).Message);
             }
         }
 
@@ -93,7 +92,7 @@ namespace CacheStats
                 if (File.Exists(m_settingsPath))
                 {
                     XmlSerializer serializer = new XmlSerializer(SettingsObj.GetType());
-                    using (FileStream fs = new FileStream(m_settingsPath, FileMode.Open))
+                    using (FileStream fs = new FileStream(m_settingsPath, FileMode.Open, FileAccess.Read))
                     {
                         object settings = serializer.Deserialize(fs);
                         if (settings != null)

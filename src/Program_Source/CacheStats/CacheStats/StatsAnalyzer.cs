@@ -386,7 +386,7 @@ namespace CacheStats
             // Check computing longest days without find on today's date
             if (prevLog != null)
             {
-                TimeSpan daysSince = DateInfo.Today.Subtract(prevLog.Date);
+                TimeSpan daysSince = DateInfo.Today.Subtract(prevLog.Date.Date);
                 if (daysSince.Days > LongestWithoutFind)
                 {
                     LongestWithoutFind = daysSince.Days + 1;
