@@ -112,9 +112,9 @@ namespace CacheStats
                 // build array from string
                 if (ExcludedLocations != null && ExcludedLocations.Length > 0)
                 {
-                    string[] keyvalue =
+                    string[] locations =
                         ExcludedLocations.Split(new char[] { ',' });
-                    foreach (string location in keyvalue)
+                    foreach (string location in locations)
                         m_excludedLocations.Add(location.Replace("%2C", ","));
                 }
             }

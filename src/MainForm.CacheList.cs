@@ -974,15 +974,15 @@ namespace CacheStats
 			double totalTerrain = 0;
             int tfCounted = 0;
 			int numCaches = 0;
-            var x = sa.m_caches.Count - 1;
+            var index = sa.m_caches.Count - 1;
             while (tfCounted < tfChange)
             {
-                var cache = sa.m_caches[x];
+                var cache = sa.m_caches[index];
                 totalDiff += cache.DifficultyAsDouble;
                 totalTerrain += cache.TerrainAsDouble;
                 tfCounted += cache.FoundCount;
                 numCaches++;
-                x--;
+                index--;
             }
 
 		    if (numCaches > 0)

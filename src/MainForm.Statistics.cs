@@ -268,23 +268,23 @@ namespace CacheStats
 
         private void DisplayOldestCaches()
         {
-            Cache oldestActive = m_statsAnalyzer.OldestCache;
-            Cache oldestCache = m_statsAnalyzer.OldestActiveCache;
+            Cache oldest = m_statsAnalyzer.OldestCache;
+            Cache oldestActive = m_statsAnalyzer.OldestActiveCache;
             // if oldest cache is archived, this should be the oldest active one instead
-            linkOldest.Text = string.Format("{0} ({1} placed {2})", oldestActive.Name, oldestActive.ID, oldestActive.PlacedDate.ToShortDateString());
-            if (oldestActive.ID != oldestCache.ID)
+            linkOldest.Text = string.Format("{0} ({1} placed {2})", oldest.Name, oldest.ID, oldest.PlacedDate.ToShortDateString());
+            if (oldest.ID != oldestActive.ID)
             {
-                string strOldest = string.Format(", Oldest Active: {0} (placed {1})", oldestCache.Name, oldestCache.PlacedDate.ToShortDateString());
+                string strOldest = string.Format(", Oldest Active: {0} (placed {1})", oldestActive.Name, oldestActive.PlacedDate.ToShortDateString());
                 linkOldest.Text += strOldest;
             }
             int len = linkOldest.Text.IndexOf('(') - 1;
             linkOldest.LinkArea = new LinkArea(0, len);
-            linkOldest.Links[0].LinkData = oldestActive;
-            if (oldestActive.ID != oldestCache.ID)
+            linkOldest.Links[0].LinkData = oldest;
+            if (oldest.ID != oldestActive.ID)
             {
                 int start = linkOldest.Text.IndexOf("Active:") + 8;
                 len = linkOldest.Text.IndexOf(" (placed", start) - 1;
-                linkOldest.Links.Add(start, len - start + 1, oldestCache);
+                linkOldest.Links.Add(start, len - start + 1, oldestActive);
             }
         }
 
@@ -414,13 +414,13 @@ namespace CacheStats
             btCorrection.Enabled = false;
 
             DateTime lastDate = firstCache.FoundDate;
-            int cache = 0;
+            int findNumber = 0;
             int milestone = 0;
             int nextMilestone = 1;
             foreach (Log log in m_statsAnalyzer.AllFinds)
             {
-                cache++;
-                if (cache >= nextMilestone)
+                findNumber++;
+                if (findNumber >= nextMilestone)
                 {
                     Cache owner = log.OwningCache;
                     DateTime date = log.Date;

@@ -308,9 +308,9 @@ namespace CacheStats
 
 			if (UserSettings.Settings.TwitterToken1 != string.Empty)
 			{
-				string s1, s2;
-				UserSettings.Settings.UnencryptTwitterTokens(out s1, out s2);
-				m_twitter.InitCredentials(s1, s2);
+				string token, tokenSecret;
+				UserSettings.Settings.UnencryptTwitterTokens(out token, out tokenSecret);
+				m_twitter.InitCredentials(token, tokenSecret);
 			}
 
 			UpdateNewsFeed();
@@ -688,14 +688,14 @@ namespace CacheStats
 
 		public void ShowTweetForm(string startingMsg, string prompt)
 		{
-			bool a = true;
+			bool authorized = true;
 			if (UserSettings.Settings.TwitterToken1 == string.Empty)
 			{
 				TwitterAccessForm accessDlg = new TwitterAccessForm(m_twitter);
-				a = accessDlg.ShowDialog(this) == DialogResult.OK;
+				authorized = accessDlg.ShowDialog(this) == DialogResult.OK;
 				accessDlg.Dispose();
 			}
-			if (a)
+			if (authorized)
 			{
 				TweetForm dlg = new TweetForm(m_twitter, startingMsg, prompt);
 				dlg.ShowDialog(this);

@@ -566,15 +566,15 @@ namespace CacheStats
             if (daysCached == 0)
                 return "NA";
 
-            double num = days / daysCached;
+            double daysPerCachingDay = days / daysCached;
             if (includePctDays)
             {
-                double pctDays = ((1 / num) * 100);
-                return string.Format("every {0:f1} days or {1:f1}%", num, pctDays);
+                double pctDays = ((1 / daysPerCachingDay) * 100);
+                return string.Format("every {0:f1} days or {1:f1}%", daysPerCachingDay, pctDays);
             }
             else
             {
-                return string.Format("every {0:f1} days", num);
+                return string.Format("every {0:f1} days", daysPerCachingDay);
             }
         }
 

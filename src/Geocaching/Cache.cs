@@ -526,15 +526,15 @@ namespace Geocaching
 
         public int CompareTo(object obj)
         {
-            Log cache = (Log)obj;
-            int ret = Date.CompareTo(cache.Date);
+            Log log = (Log)obj;
+            int ret = Date.CompareTo(log.Date);
             if (ret == 0)
             {
                 //when there isn't a date, I'd like to sub-order by the text or something
                 //to make it consistent.  Also, logs seem to be consistently ordered by
                 //their id value on Geocaching.com, with the higher id being later in the
                 //log history.
-                ret = ID.CompareTo(cache.ID);
+                ret = ID.CompareTo(log.ID);
             }
             return ret;
         }
