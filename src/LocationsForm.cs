@@ -165,7 +165,7 @@ namespace CacheStats {
 		protected override void OnCreateControl()
 		//=================================
 		{
-			m_locationsLBPct = (double)lbLocations.Height / (double)Height;
+			m_locationsLBPct = (double)lbLocations.Height / Height;
 			base.OnCreateControl ();
 			UserSettings.Settings.LocationsForm.ApplySettings(this);
 		}

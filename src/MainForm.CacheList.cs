@@ -21,8 +21,7 @@ namespace CacheStats
 			ClearCacheDescription();
 
 			// We only support grouping if visual styles are supported
-			object osFeature = OSFeature.Themes;
-            m_groupingSupported = OSFeature.Feature.IsPresent(osFeature);
+            m_groupingSupported = OSFeature.Feature.IsPresent(OSFeature.Themes);
 
 		    if (m_groupingSupported)
 			{
@@ -207,13 +206,11 @@ namespace CacheStats
 				{
 				    if (m_currCache.ShortDesc.Length > 0)
 					{
-                        var result = GetDescriptionAsHTML(m_currCache.ShortDesc);
-                        sb.AppendFormat("{0}<br><br>\r\n", result);
+                        sb.AppendFormat("{0}<br><br>\r\n", GetDescriptionAsHTML(m_currCache.ShortDesc));
 					}
 
-					var result1 = GetDescriptionAsHTML(m_currCache.LongDesc);
-					var hints = string.IsNullOrEmpty(m_currCache.Hint) ? "None" : System.Net.WebUtility.HtmlEncode(m_currCache.Hint);
-					sb.AppendFormat("{0}<br><br><b>Hint</b>: {1}<br><br><hr>\r\n", result1, hints);
+					var hint = string.IsNullOrEmpty(m_currCache.Hint) ? "None" : System.Net.WebUtility.HtmlEncode(m_currCache.Hint);
+					sb.AppendFormat("{0}<br><br><b>Hint</b>: {1}<br><br><hr>\r\n", GetDescriptionAsHTML(m_currCache.LongDesc), hint);
 				}
 
                 sb.Append(m_currCache.HtmlForAllLogs);

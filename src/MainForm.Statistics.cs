@@ -126,7 +126,7 @@ namespace CacheStats
             lblRateWeekly.Text = String.Format("{0:f1}", sa.OverallRate * 7.0);
             lblAvgDT.Text = String.Format("{0:f2} / {1:f2}", sa.AvgDifficulty, sa.AvgTerrain);
             lblNumArchived.Text = sa.NumArchived.ToString();
-            lblPctArchived.Text = String.Format("({0}%)", (int)((double)sa.NumArchived / (double)m_caches.Count * 100.0));
+            lblPctArchived.Text = String.Format("({0}%)", (int)((double)sa.NumArchived / m_caches.Count * 100.0));
             // first find and publish/status changed
             DisplayOldestCaches();
             lblFTF.Text = (sa.NumFTFs >= 0) ? sa.NumFTFs.ToString() : "?";
@@ -149,7 +149,7 @@ namespace CacheStats
             linkMostDaysMonth.Text = sa.MostDaysMonth;
             lblDaysThisMonth.Text = sa.DaysThisMonth.ToString();
             lblDaysLastMonth.Text = sa.DaysLastMonth.ToString();
-            lblDayAverage.Text = String.Format("{0:f1}", (double)sa.TotalFound / (double)sa.DaysCached);
+            lblDayAverage.Text = String.Format("{0:f1}", (double)sa.TotalFound / sa.DaysCached);
             lblMostDay.Text = sa.MostCachesInDay.ToString();
             lblMostMonth.Text = sa.MostCachesInMonth.ToString();
             linkBiggestDay.Text = sa.MostCachesDate.ToShortDateString();
@@ -363,7 +363,7 @@ namespace CacheStats
             {
                 ListViewItem item = new ListViewItem(nvp.Name);
                 item.SubItems.Add(nvp.Val.ToString());
-                double pct = ((double)nvp.Val / (double)m_statsAnalyzer.TotalFound) * 100.0;
+                double pct = ((double)nvp.Val / m_statsAnalyzer.TotalFound) * 100.0;
                 item.SubItems.Add(String.Format("{0:f1}", pct));
 
                 if (fTypeIcons)
@@ -385,7 +385,7 @@ namespace CacheStats
             {
                 ListViewItem item = new ListViewItem(nextDT.ToString());
                 item.SubItems.Add(numFinds.ToString());
-                double pct = ((double)numFinds / (double)m_statsAnalyzer.TotalFound) * 100.0;
+                double pct = ((double)numFinds / m_statsAnalyzer.TotalFound) * 100.0;
                 item.SubItems.Add(String.Format("{0:f1}", pct));
                 listView.Items.Add(item);
 
@@ -495,7 +495,7 @@ namespace CacheStats
             // "rate to goal" projection
             if (sa.OverallRate > 0)
             {
-                int daysLeftTotal = (int)((double)numLeft / sa.OverallRate);
+                int daysLeftTotal = (int)(numLeft / sa.OverallRate);
                 DateTime today = DateInfo.Today;
                 DateTime goalDate = today.AddDays(daysLeftTotal);
                 lblGoalDate1.Text = goalDate.ToShortDateString();
@@ -506,7 +506,7 @@ namespace CacheStats
             // "rate this year to goal" projection
             if (sa.RateThisYear > 0)
             {
-                int daysLeftThisYear = (int)((double)numLeft / sa.RateThisYear);
+                int daysLeftThisYear = (int)(numLeft / sa.RateThisYear);
                 DateTime today = DateInfo.Today;
                 DateTime goalDateThisYear = today.AddDays(daysLeftThisYear);
                 lblGoalDate2.Text = goalDateThisYear.ToShortDateString();
@@ -517,7 +517,7 @@ namespace CacheStats
             // "rate to date" projection
             DateTime goalDateChosen = dpGoalDate.Value;
             int daysLeft = goalDateChosen.Subtract(DateInfo.Today).Days + 1;    // count today!
-            double rateToDate = (double)numLeft / (double)daysLeft;
+            double rateToDate = (double)numLeft / daysLeft;
             lblGoalRate.Text = String.Format("{0:f3}", rateToDate);
             lblGoalRateWeek.Text = String.Format("({0:f1} per week)", rateToDate * 7.0);
 

@@ -401,8 +401,7 @@ namespace CacheStats
 					DataFile.Data.Goal = 0;
 				}
 				DataFile.Data.GoalDate = dpGoalDate.Value;
-				Favorite[] favs = m_statsAnalyzer.Favorites.ToArray();
-				DataFile.Data.Favorites = favs;
+				DataFile.Data.Favorites = m_statsAnalyzer.Favorites.ToArray();
 				m_dataFile.Save();
 			}
 		}

@@ -410,7 +410,7 @@ namespace CacheStats
             foreach (int finds in YearlyFinds)
             {
                 int numDays = GetNumDays(index);
-                YearlyRate[index] = (double)finds / (double)numDays;
+                YearlyRate[index] = (double)finds / numDays;
                 index++;
             }
 
