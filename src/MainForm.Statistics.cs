@@ -207,11 +207,20 @@ namespace CacheStats
             double dist = (metric) ? sa.MaxDistance * 1.60934 : sa.MaxDistance;
             string unit = (metric) ? "km" : "mi";
             lblMaxDistance.Text = String.Format("{0:f0} {1}", dist, unit);
-            string strDist = String.Format("(between /|/{0}/|/ and {1})", sa.MaxDistanceCache1.Name, sa.MaxDistanceCache2.Name);
-            int linkStart = strDist.IndexOf("/|/");
-            int linkLen = strDist.IndexOf("/|/", linkStart + 3) - (linkStart + 3);
-            linkMaxDistance.Text = strDist.Replace("/|/", "");
-            linkMaxDistance.LinkArea = new LinkArea(linkStart, linkLen);
+            if (sa.MaxDistanceCache1 != null)
+            {
+                string strDist = String.Format("(between /|/{0}/|/ and {1})", sa.MaxDistanceCache1.Name, sa.MaxDistanceCache2.Name);
+                int linkStart = strDist.IndexOf("/|/");
+                int linkLen = strDist.IndexOf("/|/", linkStart + 3) - (linkStart + 3);
+                linkMaxDistance.Text = strDist.Replace("/|/", "");
+                linkMaxDistance.LinkArea = new LinkArea(linkStart, linkLen);
+            }
+            else
+            {
+                // no day with finds of two caches apart
+                linkMaxDistance.Text = "";
+                linkMaxDistance.LinkArea = new LinkArea(0, 0);
+            }
 
             lblProjectionPrompt.Text = String.Format("Projections for {0}:\r\n", DateInfo.Today.Year);
             lblUsingCurrPrompt.Text = String.Format("using {0} rate ({1:f3} per day):", DateInfo.Today.Year, sa.RateThisYear);

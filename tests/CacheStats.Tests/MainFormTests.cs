@@ -40,7 +40,13 @@ namespace CacheStats.Tests
             settings.Save();
 
             MainForm form = new MainForm();
-            form.Show();
+            // a message box on the start ("Invalid GPX file") is closed, not waited for
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f != form).ToList().ForEach(f => f.Close());
+                timer.Start();
+                form.Show();
+            }
             return form;
         }
 
@@ -116,6 +122,16 @@ namespace CacheStats.Tests
                 Assert.Equal(new[] { "#1", "#2", "#4", "#6" }, Names(milestones));
                 Assert.Equal(new[] { "Pine Tree", "Rock Pile", "Falls View", "Falls View" },
                     milestones.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
+                form.Close();
+            }
+
+            // one find: no day with finds of two caches apart
+            using (MainForm form = Start(gpx: text => text.Substring(0, text.IndexOf("<wpt", text.IndexOf("</wpt>"))) + "</gpx>"))
+            {
+                Assert.Equal(3, Find<TabControl>(form, "tcMain").TabCount);
+                Assert.Equal("1", Find<Label>(form, "lblTotalFound").Text);
+                Assert.Equal("0 mi", Find<Label>(form, "lblMaxDistance").Text);
+                Assert.Equal("", Find<LinkLabel>(form, "linkMaxDistance").Text);
                 form.Close();
             }
         }
